@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public partial class Minimap : MonoBehaviour {
+	void LateUpdate(){
+
+// Height stays fixed; only x and z follow the target, after movement in Update.
+transform.position = new Vector3(Target.position.x, transform.position.y, Target.position.z);
+	
+	
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public partial class Pause : MonoBehaviour
+{
+	private int _window = 100;
+	
+	void Start ()
+	{
+		
+		// Cursor is hidden and locked on start for mouselook.
+		Screen.showCursor = false;
+		Screen.lockCursor = true;
+
+		audioOn = true;
+	}
+	
+
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public partial class WeaponScript : MonoBehaviour
+{
+		
+		// Use this for initialization 
+		void Start ()
+		{
+		
+				
+				Weapon1.SetActiveRecursively (true);
+				Weapon2.SetActiveRecursively (false);
+		}
+		
+		// Update is called once per frame
+		void Update ()
+		{
+		
+				
+				if (Input.GetButton ("Fire1")) {
+						// Fires every frame while held, sent to this object and all children.
+						BroadcastMessage ("Fire");
+				}
+		
+				Zoom = Input.GetAxis ("Mouse ScrollWheel");
+
+				// Scroll up selects the second weapon, scroll down the first; zero keeps the
+				// current one.
+				if (Zoom > 0) {
+						Weapon1.SetActiveRecursively (false);
+						Weapon2.SetActiveRecursively (true);
+				}
+				 
+				if (Zoom < 0) {
+						Weapon1.SetActiveRecursively (true);
+						Weapon2.SetActiveRecursively (false);
+				}
+		}
+}
