@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Crosshair : MonoBehaviour
 {
+	public Texture crosshairTexture;
+	private Rect position;
 	
 	
 	// Use this for initialization

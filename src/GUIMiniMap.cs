@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class GUIMiniMap : MonoBehaviour
 {	
+	private int offset;
+	public Texture MiniMapTexture;
+	public Material MiniMapMaterial;
 	void Awake()
 	{
 		offset=10;// расстояние от правого края

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Minimap : MonoBehaviour {
+	public Transform Target;
 	void LateUpdate(){
 
 // Height stays fixed; only x and z follow the target, after movement in Update.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Pause : MonoBehaviour
 {
+	private bool audioOn;
 	private int _window = 100;
 	
 	void Start ()

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class WeaponScript : MonoBehaviour
 {
+	public GameObject Weapon1, Weapon2;
+	private float Zoom;
 		
 		// Use this for initialization 
 		void Start ()

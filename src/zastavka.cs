@@ -2,6 +2,8 @@ using UnityEngine;
 
 
 public partial class zastavka : MonoBehaviour {
+	public Texture background;
+	private Rect position;
 
 	// Use this for initialization
 	void Start () {
