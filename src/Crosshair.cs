@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Crosshair : MonoBehaviour
+public class Crosshair : MonoBehaviour
 {
 	public Texture crosshairTexture;
 	private Rect position;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class GUIMiniMap : MonoBehaviour
+public class GUIMiniMap : MonoBehaviour
 {	
 	private int offset;
 	public Texture MiniMapTexture;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Minimap : MonoBehaviour {
+public class Minimap : MonoBehaviour {
 	public Transform Target;
 	void LateUpdate(){
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class TextControl : MonoBehaviour
+public class TextControl : MonoBehaviour
 {
 	public bool isExitButton, isQualityButtonFastest, isQualityButtonFantastic, isNewGameButton, isOptionsButton, isAboutButton, isBackButton;
 	public Camera camera1, camera2, camera3;

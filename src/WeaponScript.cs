@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class WeaponScript : MonoBehaviour
+public class WeaponScript : MonoBehaviour
 {
 	public GameObject Weapon1, Weapon2;
 	private float Zoom;

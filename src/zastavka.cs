@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public partial class zastavka : MonoBehaviour {
+public class zastavka : MonoBehaviour {
 	public Texture background;
 	private Rect position;
 
