@@ -3,7 +3,7 @@ using UnityEngine;
 public class WeaponScript : MonoBehaviour
 {
 	public GameObject Weapon1, Weapon2;
-	private float Zoom;
+	private float scroll;
 		
 		// Use this for initialization 
 		void Start ()
@@ -24,16 +24,16 @@ public class WeaponScript : MonoBehaviour
 						BroadcastMessage ("Fire");
 				}
 		
-				Zoom = Input.GetAxis ("Mouse ScrollWheel");
+				scroll = Input.GetAxis ("Mouse ScrollWheel");
 
 				// Scroll up selects the second weapon, scroll down the first; zero keeps the
 				// current one.
-				if (Zoom > 0) {
+				if (scroll > 0) {
 						Weapon1.SetActiveRecursively (false);
 						Weapon2.SetActiveRecursively (true);
 				}
 				 
-				if (Zoom < 0) {
+				if (scroll < 0) {
 						Weapon1.SetActiveRecursively (true);
 						Weapon2.SetActiveRecursively (false);
 				}
